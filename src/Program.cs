@@ -13,7 +13,7 @@ namespace reesee
             {
                 Console.WriteLine("Ok so give it to me:");
                 string Input = Console.ReadLine();
-                char[] ccurr = new char[Input.Length];
+                char[] shifted = new char[Input.Length];
                 for (int i = 0; i < Input.Length; i++)
                 {
                     // Only lowercase ASCII letters are shifted. Uppercase letters, digits, braces
@@ -22,16 +22,16 @@ namespace reesee
                     {
                         // The shift wraps at the end of the alphabet, so 'y' at index 24 becomes
                         // (24 + 4) % 26 = 2, which is 'c'.
-                        ccurr[i] = alfa[(alfa.IndexOf(Input[i]) + 4) % 26];
+                        shifted[i] = alfa[(alfa.IndexOf(Input[i]) + 4) % 26];
                     }
                     else
                     {
-                        ccurr[i] = Input[i];
+                        shifted[i] = Input[i];
                     }
                 }
                 // This comparison is ordinal and case-sensitive. On a mismatch nothing is printed
                 // before the key wait.
-                if (string.Equals(new string(ccurr), "jpek{mxw_nywx_srpc_iewmiwx_xewo}"))
+                if (string.Equals(new string(shifted), "jpek{mxw_nywx_srpc_iewmiwx_xewo}"))
                 {
                     Console.WriteLine();
                     Console.WriteLine("REALLY?");
