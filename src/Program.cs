@@ -22,7 +22,7 @@ namespace reesee
                     {
                         // The shift wraps at the end of the alphabet, so 'y' at index 24 becomes
                         // (24 + 4) % 26 = 2, which is 'c'.
-                        shifted[i] = alfa[(alfa.IndexOf(Input[i]) + 4) % 26];
+                        shifted[i] = alfa[(alfa.IndexOf(Input[i]) + 4) % alfa.Length];
                     }
                     else
                     {
